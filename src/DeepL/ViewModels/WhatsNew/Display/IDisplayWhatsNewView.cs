@@ -1,0 +1,5 @@
+namespace DeepL.ViewModels.WhatsNew.Display {
+    public interface IDisplayWhatsNewView {
+        void Show();
+    }
+}

@@ -1,0 +1,5 @@
+namespace DeepL.ViewModels.WhatsNew {
+    public interface IWhatsNewViewModel {
+        void SendOpenedStatistic();
+    }
+}
