@@ -8,7 +8,7 @@ using DeepL.Views.Helper;
 using DeepL.Views.WhatsNew;
 
 namespace WhatsNewExample {
-    // A host: Autofac wires the library and supplies both factories; the button shows the dialog.
+    // A host: Autofac wires the library and supplies both factories.
     public static class Program {
         [STAThread]
         public static void Main() {
@@ -16,11 +16,13 @@ namespace WhatsNewExample {
             builder.RegisterAssemblyTypes(typeof(WhatsNewView).Assembly).AsSelf().AsImplementedInterfaces();
             builder.RegisterType<ViewModel>().As<IWhatsNewViewModel>();
             builder.RegisterType<ActiveWindow>().As<ICurrentActiveWindow>();
+            // First, so the Application counts the main window too.
+            var app = new Application();
             var display = builder.Build().Resolve<IDisplayWhatsNewView>();
             var button = new Button { Content = "What's new", Margin = new Thickness(32) };
             button.Click += (sender, e) => display.Show();
             var window = new Window { Title = "Example", SizeToContent = SizeToContent.WidthAndHeight, Content = button };
-            new Application().Run(window);
+            app.Run(window);
         }
     }
 
